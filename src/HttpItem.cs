@@ -1,0 +1,133 @@
+using System.Text;
+
+namespace DoNetCommon.Http
+{
+    /// <summary>
+    /// Http请求参数类
+    /// </summary>
+    public class HttpItem
+    {
+        /// <summary>
+        /// Groups everything needed to describe one outgoing request; a caller fills one item per
+        /// request.
+        /// </summary>
+        EnumMethod _Method;
+        /// <summary>
+        /// 请求的方式：默认为Get方式
+        /// </summary>
+        public EnumMethod Method
+        {
+            get => _Method;
+            set
+            {
+            }
+        }
+        /// <summary>
+        /// Reference-type backing fields have no initializer, so they read null until assigned.
+        /// </summary>
+        string _ContentType;
+        /// <summary>
+        /// 请求对象的ContentType属性
+        /// </summary>
+        public string ContentType
+        {
+            get => _ContentType;
+            set
+            {
+            }
+        }
+
+        string _UserAgent;
+        /// <summary>
+        /// 请求对象的USerAgent属性
+        /// </summary>
+        public string UserAgent
+        {
+            get => _UserAgent;
+            set
+            {
+            }
+        }
+
+        string _Accept;
+        /// <summary>
+        /// 请求标头值 默认为text/html, application/xhtml+xml, */*
+        /// </summary>
+        public string Accept
+        {
+            get => _Accept;
+            set
+            {
+            }
+        }
+
+        /// <summary>
+        /// Encoding is held separately from ContentType, so the charset named in ContentType and
+        /// the encoding used for PostData can differ.
+        /// </summary>
+        Encoding _PostEncoding;
+        /// <summary>
+        /// 请求Post时的数据编码方式 默认为 Default
+        /// </summary>
+        public Encoding PostEncoding
+        {
+            get => _PostEncoding;
+            set
+            {
+            }
+        }
+
+        string _Referer;
+        /// <summary>
+        /// 来源地址，上次访问地址
+        /// </summary>
+        public string Referer
+        {
+            get => _Referer;
+            set
+            {
+            }
+        }
+
+        string _URL;
+        /// <summary>
+        /// 请求URL必须填写
+        /// </summary>
+        public string URL
+        {
+            get => _URL;
+            set
+            {
+            }
+        }
+
+        string _PostData;
+
+        /// <summary>
+        /// Post请求时要发送的字符串Post数据
+        /// </summary>
+        public string PostData
+        {
+            get => _PostData;
+            set
+            {
+            }
+        }
+
+        /// <summary>
+        /// Cookie travels as a single string, so a value taken from HttpResult.Cookie can be copied
+        /// straight into the next request's item.
+        /// </summary>
+        string _Cookie;
+        /// <summary>
+        /// cookie值，不设置Cookie的话将不会使用Cookie，如果获取到了Cookie建议存储下来
+        /// </summary>
+        public string Cookie
+        {
+            get => _Cookie;
+            set
+            {
+            }
+        }
+    }
+}
