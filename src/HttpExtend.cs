@@ -8,6 +8,12 @@ namespace DoNetCommon.Http
     {
         public static string GetParams(this string paramsStr, string paramName)
         {
+            foreach (string pair in paramsStr.Split('&'))
+            {
+                string[] parts = pair.Split('=', 2);
+                if (parts[0] == paramName)
+                    return parts.Length > 1 ? parts[1] : "";
+            }
             return default;
         }
     }

@@ -20,6 +20,7 @@ namespace DoNetCommon.Http
             get => _Method;
             set
             {
+                _Method = value;
             }
         }
         /// <summary>
@@ -34,6 +35,7 @@ namespace DoNetCommon.Http
             get => _ContentType;
             set
             {
+                _ContentType = value;
             }
         }
 
@@ -46,6 +48,7 @@ namespace DoNetCommon.Http
             get => _UserAgent;
             set
             {
+                _UserAgent = value;
             }
         }
 
@@ -58,6 +61,7 @@ namespace DoNetCommon.Http
             get => _Accept;
             set
             {
+                _Accept = value;
             }
         }
 
@@ -74,6 +78,7 @@ namespace DoNetCommon.Http
             get => _PostEncoding;
             set
             {
+                _PostEncoding = value;
             }
         }
 
@@ -86,6 +91,7 @@ namespace DoNetCommon.Http
             get => _Referer;
             set
             {
+                _Referer = value;
             }
         }
 
@@ -98,6 +104,7 @@ namespace DoNetCommon.Http
             get => _URL;
             set
             {
+                _URL = value;
             }
         }
 
@@ -111,6 +118,7 @@ namespace DoNetCommon.Http
             get => _PostData;
             set
             {
+                _PostData = value;
             }
         }
 
@@ -127,6 +135,7 @@ namespace DoNetCommon.Http
             get => _Cookie;
             set
             {
+                _Cookie = value;
             }
         }
     }

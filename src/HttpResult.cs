@@ -20,6 +20,7 @@ namespace DoNetCommon.Http
             get => _Cookie;
             set
             {
+                _Cookie = value;
             }
         }
 
@@ -35,6 +36,7 @@ namespace DoNetCommon.Http
             get => _StatusCode;
             set
             {
+                _StatusCode = value;
             }
         }
 
@@ -47,6 +49,7 @@ namespace DoNetCommon.Http
             get => _ResponseUri;
             set
             {
+                _ResponseUri = value;
             }
         }
 
@@ -59,6 +62,7 @@ namespace DoNetCommon.Http
             get => _Html;
             set
             {
+                _Html = value;
             }
         }
     }
