@@ -11,7 +11,7 @@ namespace DoNetCommon.Http
         /// Groups everything needed to describe one outgoing request; a caller fills one item per
         /// request.
         /// </summary>
-        EnumMethod _Method;
+        EnumMethod _Method = EnumMethod.GET;
         /// <summary>
         /// 请求的方式：默认为Get方式
         /// </summary>
@@ -24,7 +24,7 @@ namespace DoNetCommon.Http
             }
         }
         /// <summary>
-        /// Reference-type backing fields have no initializer, so they read null until assigned.
+        /// Reference-type backing fields without an initializer read null until assigned.
         /// </summary>
         string _ContentType;
         /// <summary>
@@ -52,7 +52,7 @@ namespace DoNetCommon.Http
             }
         }
 
-        string _Accept;
+        string _Accept = "text/html, application/xhtml+xml, */*";
         /// <summary>
         /// 请求标头值 默认为text/html, application/xhtml+xml, */*
         /// </summary>
@@ -69,7 +69,7 @@ namespace DoNetCommon.Http
         /// Encoding is held separately from ContentType, so the charset named in ContentType and
         /// the encoding used for PostData can differ.
         /// </summary>
-        Encoding _PostEncoding;
+        Encoding _PostEncoding = Encoding.Default;
         /// <summary>
         /// 请求Post时的数据编码方式 默认为 Default
         /// </summary>

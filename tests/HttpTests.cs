@@ -55,7 +55,9 @@ namespace DoNetCommon.Http.Tests
         {
             using TestServer server = new TestServer((request, response) =>
                 string.Join("|", request.HttpMethod, request.Headers["Accept"], request.UserAgent, request.Headers["Referer"], request.Headers["Cookie"]));
-            HttpResult result = new HttpHelper().GetHtml(new HttpItem { URL = server.URL, UserAgent = "agent/1", Referer = "http://from/", Cookie = "s=1" });
+            HttpItem item = new HttpItem { URL = server.URL, UserAgent = "agent/1", Referer = "http://from/", Cookie = "s=1" };
+            Assert.Equal(EnumMethod.GET, item.Method);
+            HttpResult result = new HttpHelper().GetHtml(item);
             Assert.Equal(HttpStatusCode.OK, result.StatusCode);
             Assert.Equal("GET|text/html, application/xhtml+xml, */*|agent/1|http://from/|s=1", result.Html);
         }
