@@ -31,5 +31,7 @@ namespace DoNetCommon.Http
 
     public class HttpConstant
     {
+        // Accept header sent when HttpItem.Accept is left at its default or set to null.
+        internal const string DEFAULT_ACCEPT = "text/html, application/xhtml+xml, */*";
     }
 }

@@ -14,7 +14,7 @@ namespace DoNetCommon.Http
             // A client per call: no connection is reused, so a server that closes it after each answer works too.
             using HttpClient client = new HttpClient(new HttpClientHandler { UseCookies = false });
             HttpRequestMessage request = new HttpRequestMessage(item.Method == EnumMethod.POST ? HttpMethod.Post : HttpMethod.Get, item.URL);
-            request.Headers.TryAddWithoutValidation("Accept", item.Accept ?? "text/html, application/xhtml+xml, */*");
+            request.Headers.TryAddWithoutValidation("Accept", item.Accept ?? HttpConstant.DEFAULT_ACCEPT);
             if (item.UserAgent != null) request.Headers.TryAddWithoutValidation("User-Agent", item.UserAgent);
             if (item.Referer != null) request.Headers.TryAddWithoutValidation("Referer", item.Referer);
             if (item.Cookie != null) request.Headers.TryAddWithoutValidation("Cookie", item.Cookie);

@@ -52,7 +52,7 @@ namespace DoNetCommon.Http
             }
         }
 
-        string _Accept = "text/html, application/xhtml+xml, */*";
+        string _Accept = HttpConstant.DEFAULT_ACCEPT;
         /// <summary>
         /// 请求标头值 默认为text/html, application/xhtml+xml, */*
         /// </summary>
